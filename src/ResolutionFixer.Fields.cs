@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public partial class ResolutionFixer
+{
+    public float WorkingXorRatio, WorkingYorRatio;
+    public bool ChangeX, ChangeY, ChangeXRotated, ChangeYRotated, ScaleOn;
+    public Transform MainCamera;
+    public int HeightStore, WidthStore;
+    public float ratiox, ratioy, xdistance, newxdistance;
+}
