@@ -28,4 +28,8 @@ Console.WriteLine(string.Format(InvariantCulture, "position ({0:F2}, {1:F2}, {2:
 
 static float Number(string text) => float.Parse(text, InvariantCulture);
 
-static Vector3 Point(string text) => new Vector3(Number(text.Split(',')[0]), Number(text.Split(',')[1]), 0);
+static Vector3 Point(string text)
+{
+    string[] parts = text.Split(',');
+    return new Vector3(Number(parts[0]), Number(parts[1]), 0);
+}
