@@ -16,8 +16,8 @@ public partial class ResolutionFixer : MonoBehaviour
         // ratiox / ratioy is the stretch factor, so both Working values must be non-zero. For
         // example, 1920x1080 with WorkingXorRatio 4 and WorkingYorRatio 3 gives 5760 / 4320 =
         // 1.333.
-        ratiox = ((float)(Screen.width) * WorkingYorRatio);
-        ratioy = ((float)(Screen.height) * WorkingXorRatio);
+        ratiox = Screen.width * WorkingYorRatio;
+        ratioy = Screen.height * WorkingXorRatio;
         // Each enabled flag applies in turn, so setting both ChangeX and ChangeXRotated stretches
         // the x offset twice.
         if (ChangeX)
