@@ -4,11 +4,6 @@ using UnityEngine;
 [Serializable]
 public partial class ResolutionFixer : MonoBehaviour
 {
-    public ResolutionFixer()
-    {
-        ScaleOn = true;
-    }
-    
     public void Start()
     {
         HeightStore = Screen.height;
