@@ -19,37 +19,37 @@ public partial class ResolutionFixer : MonoBehaviour
         {
             if (ScaleOn)
             {
-                float num = transform.localScale.x * ratiox / ratioy;
-                Vector3 vector = transform.localScale;
-                vector.x = num;
-                transform.localScale = vector;
+                float newScaleX = transform.localScale.x * ratiox / ratioy;
+                Vector3 scale = transform.localScale;
+                scale.x = newScaleX;
+                transform.localScale = scale;
             }
             // At 1.333, an object 3 units right of the camera ends up 4 units right. Only the
             // offset changes and the camera stays put.
             xdistance = transform.position.x - MainCamera.position.x;
             newxdistance = xdistance * (ratiox / ratioy);
-            float num2 = transform.position.x + (newxdistance - xdistance);
-            Vector3 vector2 = transform.position;
-            vector2.x = num2;
-            transform.position = vector2;
+            float newX = transform.position.x + (newxdistance - xdistance);
+            Vector3 position = transform.position;
+            position.x = newX;
+            transform.position = position;
         }
         
         if (ChangeY)
         {
             if (ScaleOn)
             {
-                float num3 = transform.localScale.y * ratioy / ratiox;
-                Vector3 vector3 = transform.localScale;
-                vector3.y = num3;
-                transform.localScale = vector3;
+                float newScaleY = transform.localScale.y * ratioy / ratiox;
+                Vector3 scale = transform.localScale;
+                scale.y = newScaleY;
+                transform.localScale = scale;
             }
             xdistance = transform.position.y - MainCamera.position.y;
             // Vertical stretching uses the inverse factor, 0.75 in that example.
             newxdistance = xdistance * (ratioy / ratiox);
-            float num4 = transform.position.y + (newxdistance - xdistance);
-            Vector3 vector4 = transform.position;
-            vector4.y = num4;
-            transform.position = vector4;
+            float newY = transform.position.y + (newxdistance - xdistance);
+            Vector3 position = transform.position;
+            position.y = newY;
+            transform.position = position;
         }
         
         // A quarter-turned object's local y lies along world x, so y scale stretches while
@@ -58,34 +58,34 @@ public partial class ResolutionFixer : MonoBehaviour
         {
             if (ScaleOn)
             {
-                float num5 = transform.localScale.y * ratiox / ratioy;
-                Vector3 vector5 = transform.localScale;
-                vector5.y = num5;
-                transform.localScale = vector5;
+                float newScaleY = transform.localScale.y * ratiox / ratioy;
+                Vector3 scale = transform.localScale;
+                scale.y = newScaleY;
+                transform.localScale = scale;
             }
             xdistance = transform.position.x - MainCamera.position.x;
             newxdistance = xdistance * (ratiox / ratioy);
-            float num6 = transform.position.x + (newxdistance - xdistance);
-            Vector3 vector6 = transform.position;
-            vector6.x = num6;
-            transform.position = vector6;
+            float newX = transform.position.x + (newxdistance - xdistance);
+            Vector3 position = transform.position;
+            position.x = newX;
+            transform.position = position;
         }
         
         if (ChangeYRotated)
         {
             if (ScaleOn)
             {
-                float num7 = transform.localScale.x * ratioy / ratiox;
-                Vector3 vector7 = transform.localScale;
-                vector7.x = num7;
-                transform.localScale = vector7;
+                float newScaleX = transform.localScale.x * ratioy / ratiox;
+                Vector3 scale = transform.localScale;
+                scale.x = newScaleX;
+                transform.localScale = scale;
             }
             xdistance = transform.position.y - MainCamera.position.y;
             newxdistance = xdistance * (ratioy / ratiox);
-            float num8 = transform.position.y + (newxdistance - xdistance);
-            Vector3 vector8 = transform.position;
-            vector8.y = num8;
-            transform.position = vector8;
+            float newY = transform.position.y + (newxdistance - xdistance);
+            Vector3 position = transform.position;
+            position.y = newY;
+            transform.position = position;
         }
     }
     
